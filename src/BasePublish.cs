@@ -19,9 +19,7 @@ namespace DWFGenerator.InventorPublish
             {
                 return new PublishResult(1, null);
             }
-            TranslatorAddIn addIn = m_inventorServer.ApplicationAddIns.ItemById[AddInGUID];
-            Document objDocument = m_inventorServer.Documents.Open(filePath);
-            return AddinPublishLogic(addIn, objDocument, strDestinationEntityName);
+            return AddinPublishLogic(m_inventorServer.ApplicationAddIns.ItemById[AddInGUID], m_inventorServer.Documents.Open(filePath), strDestinationEntityName);
         }
     }
 }

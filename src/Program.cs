@@ -13,14 +13,7 @@ namespace DWFGenerator
                 return 1;
             }
             PublishResult result = new STEPPublish().Publish(args[0], args.Length > 1 ? args[1] : null);
-            if (result.ErrorCode == 0)
-            {
-                Console.WriteLine(result.FileName);
-            }
-            else
-            {
-                Console.WriteLine("Can not publish " + args[0]);
-            }
+            Console.WriteLine(result.ErrorCode == 0 ? result.FileName : "Can not publish " + args[0]);
             return result.ErrorCode;
         }
     }

@@ -1,6 +1,7 @@
-// Stand-in for the Autodesk Inventor API, a CAD system not rebuilt here: just the members that the code calls.
+// Stand-in for the Autodesk Inventor API (a CAD system, not rebuilt here): only the members the code calls.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace Inventor
 {
@@ -18,20 +19,9 @@ namespace Inventor
 
     class TransientObjects
     {
-        public TranslationContext CreateTranslationContext()
-        {
-            return new TranslationContext();
-        }
-
-        public DataMedium CreateDataMedium()
-        {
-            return new DataMedium();
-        }
-
-        public NameValueMap CreateNameValueMap()
-        {
-            return new NameValueMap();
-        }
+        public TranslationContext CreateTranslationContext() => new TranslationContext();
+        public DataMedium CreateDataMedium() => new DataMedium();
+        public NameValueMap CreateNameValueMap() => new NameValueMap();
     }
 
     class TranslationContext
@@ -56,16 +46,7 @@ namespace Inventor
 
     class Documents
     {
-        public Document Open(string fullFileName)
-        {
-            if (!File.Exists(fullFileName))
-            {
-                throw new FileNotFoundException("No such file", fullFileName);
-            }
-            Document document = new Document();
-            document.FullFileName = fullFileName;
-            return document;
-        }
+        public Document Open(string fullFileName) => File.Exists(fullFileName) ? new Document { FullFileName = fullFileName } : throw new FileNotFoundException(fullFileName);
     }
 
     class ApplicationAddIns
@@ -78,27 +59,13 @@ namespace Inventor
 
     class SaveCopyAsOptionsQuery
     {
-        public bool this[Document document, TranslationContext context, NameValueMap options]
-        {
-            get
-            {
-                return true;
-            }
-        }
+        public bool this[Document document, TranslationContext context, NameValueMap options] => true;
     }
 
     class TranslatorAddIn
     {
         public SaveCopyAsOptionsQuery HasSaveCopyAsOptions = new SaveCopyAsOptionsQuery();
 
-        public void SaveCopyAs(Document source, TranslationContext context, NameValueMap options, DataMedium targetData)
-        {
-            List<string> lines = new List<string>();
-            foreach (KeyValuePair<string, object> option in options.Value)
-            {
-                lines.Add(option.Key + "=" + option.Value);
-            }
-            File.WriteAllLines(targetData.FileName, lines);
-        }
+        public void SaveCopyAs(Document source, TranslationContext context, NameValueMap options, DataMedium targetData) => File.WriteAllLines(targetData.FileName, options.Value.Select(option => option.Key + "=" + option.Value));
     }
 }

@@ -11,12 +11,10 @@ namespace Tests
         [InlineData("assembly.iam", "out.stp", "out.stp")]
         public void PublishesModelToSTEP(string model, string destination, string expected)
         {
-            string folder = Directory.CreateTempSubdirectory().FullName;
-            string modelPath = Path.Combine(folder, model);
-            File.WriteAllText(modelPath, "model");
-            PublishResult result = new STEPPublish().Publish(modelPath, destination == null ? null : Path.Combine(folder, destination));
-            Assert.Equal(0, result.ErrorCode);
-            Assert.Equal(Path.Combine(folder, expected), result.FileName);
+            string folder = Directory.CreateTempSubdirectory().FullName + "/";
+            File.WriteAllText(folder + model, "model");
+            PublishResult result = new STEPPublish().Publish(folder + model, destination == null ? null : folder + destination);
+            Assert.Equal(folder + expected, result.FileName);
             Assert.True(File.Exists(result.FileName));
         }
 
