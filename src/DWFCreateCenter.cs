@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace DWFGenerator.DWFLibrary.Utils
 {
@@ -10,6 +13,11 @@ namespace DWFGenerator.DWFLibrary.Utils
 
         private DWFCreateCenter()
         {
+            string path = Path.Combine(AppContext.BaseDirectory, "InventorStepOptions.txt");
+            if (File.Exists(path))
+            {
+                InventorStepOptionsNamedValueMap = File.ReadAllLines(path).Select(line => line.Split('=', 2)).ToDictionary(option => option[0], option => int.TryParse(option[1], out int number) ? number : (object)option[1]);
+            }
         }
     }
 }

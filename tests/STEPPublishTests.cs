@@ -7,15 +7,15 @@ namespace Tests
     public class STEPPublishTests
     {
         [Theory]
-        [InlineData("part.ipt", null, "part.ipt.stp")]
-        [InlineData("assembly.iam", "out.stp", "out.stp")]
-        public void PublishesModelToSTEP(string model, string destination, string expected)
+        [InlineData("part.ipt", null, "part.ipt.stp", 5)]
+        [InlineData("assembly.iam", "out.stp", "out.stp", 3)]
+        public void PublishesModelToSTEP(string model, string destination, string expected, int protocol)
         {
             string folder = Directory.CreateTempSubdirectory().FullName + "/";
             File.WriteAllText(folder + model, "model");
             PublishResult result = new STEPPublish().Publish(folder + model, destination == null ? null : folder + destination);
             Assert.Equal(folder + expected, result.FileName);
-            Assert.True(File.Exists(result.FileName));
+            Assert.Contains("ApplicationProtocolType=" + protocol, File.ReadAllLines(result.FileName));
         }
 
         [Fact]
